@@ -1,5 +1,6 @@
 using Microsoft.SqlServer.Management.Smo;
 using System;
+using Index = Microsoft.SqlServer.Management.Smo.Index;
 
 namespace AddTableSMO
 {
